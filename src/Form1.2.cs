@@ -399,7 +399,7 @@ namespace GongChengXinXiKa
                 // The Word card is written first and the XML file second, both to the same folder
                 // and base name, so the two files of one card always sit side by side. An XML save
                 // failure is reported on its own and leaves the Word document already written.
-                SetBookMarksNew(FilePath_doc);
+                SetWord(FilePath_doc);
                 CeratXmlFile(xmlfilepath_doc);
             }
         }

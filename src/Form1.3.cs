@@ -87,10 +87,7 @@ namespace GongChengXinXiKa
         private void SetBookmarks(ref Microsoft.Office.Interop.Word._Document doc)
         {
 
-            // This is the only field read through SelectedItem, and with no selection SelectedItem
-            // is null, so ToString throws here. The exception propagates to SetWord's catch and no
-            // card is saved.
-            SetBookmark(ref doc, "K_JIANGUANDANWEI", cb_K_JIANGUANDANWEI.SelectedItem.ToString());
+            SetBookmark(ref doc, "K_JIANGUANDANWEI", cb_K_JIANGUANDANWEI.Text.ToString());
             // The date goes in as the picker's displayed text, so its layout follows the picker's
             // Format setting, not a fixed pattern.
             SetBookmark(ref doc, "BAOSONGRIQI", dt_BAOSONGRIQI.Text.ToString());
@@ -284,6 +281,18 @@ namespace GongChengXinXiKa
                 SetBookmark(ref doc, "XIAOFANGXITONG3", "");
             }
 
+        }
+
+        /// <summary>
+        /// 设置一个书签的值
+        /// </summary>
+        private void SetBookmark(ref Microsoft.Office.Interop.Word._Document doc, string bookmark, string value)
+        {
+            if (doc.Bookmarks.Exists(bookmark))
+            {
+                object name = bookmark;
+                doc.Bookmarks.get_Item(ref name).Range.Text = value;
+            }
         }
         #endregion
     }
