@@ -62,7 +62,7 @@ namespace Microsoft.Office.Interop.Word
             ref object InsertLineBreaks, ref object AllowSubstitutions, ref object LineEnding, ref object AddBiDiMarks)
         {
             package.MainDocumentPart.Document.Save();
-            package.SaveAs((string)FileName).Dispose();
+            package.Clone((string)FileName).Dispose();
         }
 
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)

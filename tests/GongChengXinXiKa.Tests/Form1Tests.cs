@@ -121,27 +121,39 @@ namespace GongChengXinXiKa.Tests
             }
         }
 
+        // Fills every text box with "x" and moves some boxes off their defaults.
+        static void FillCard(Form1 form)
+        {
+            foreach (TextBox tb in TextBoxes(form))
+            {
+                tb.Text = "x";
+            }
+            Get<ComboBox>(form, "cb_KANGLIJIBIE").SelectedValue = "7";
+            Get<ComboBox>(form, "cb_CHAIYOUDIANZHAN").SelectedValue = "2";
+            Get<RadioButton>(form, "radioButton3").Checked = true;
+            Get<CheckBox>(form, "ck_XIAOFANGXITONG2").Checked = true;
+        }
+
+        // The boxes FillCard moved are back on their defaults, with the command use shown.
+        static void AssertUnitReset(Form1 form)
+        {
+            Assert.Equal("核五级", Get<ComboBox>(form, "cb_KANGLIJIBIE").Text);
+            Assert.Equal("-1", Get<ComboBox>(form, "cb_CHAIYOUDIANZHAN").SelectedValue);
+            Assert.False(Get<CheckBox>(form, "ck_XIAOFANGXITONG2").Checked);
+            AssertUseShown(form, 0);
+        }
+
         [Fact]
         public void NewCardClearsEveryField()
         {
             using (Form1 form = Show())
             {
-                foreach (TextBox tb in TextBoxes(form))
-                {
-                    tb.Text = "x";
-                }
-                Get<ComboBox>(form, "cb_KANGLIJIBIE").SelectedValue = "7";
-                Get<ComboBox>(form, "cb_CHAIYOUDIANZHAN").SelectedValue = "2";
-                Get<RadioButton>(form, "radioButton3").Checked = true;
-                Get<CheckBox>(form, "ck_XIAOFANGXITONG2").Checked = true;
+                FillCard(form);
 
                 Call(form, "新建ToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.All(TextBoxes(form), tb => Assert.Equal("", tb.Text));
-                Assert.Equal("核五级", Get<ComboBox>(form, "cb_KANGLIJIBIE").Text);
-                Assert.Equal("-1", Get<ComboBox>(form, "cb_CHAIYOUDIANZHAN").SelectedValue);
-                Assert.False(Get<CheckBox>(form, "ck_XIAOFANGXITONG2").Checked);
-                AssertUseShown(form, 0);
+                AssertUnitReset(form);
             }
         }
 
@@ -150,21 +162,13 @@ namespace GongChengXinXiKa.Tests
         {
             using (Form1 form = Show())
             {
-                foreach (TextBox tb in TextBoxes(form))
-                {
-                    tb.Text = "x";
-                }
-                Get<ComboBox>(form, "cb_KANGLIJIBIE").SelectedValue = "7";
-                Get<RadioButton>(form, "radioButton4").Checked = true;
-                Get<CheckBox>(form, "ck_RONGDIANXITONG1").Checked = true;
+                FillCard(form);
 
                 Call(form, "新建防护单元ToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 GroupBox project = Get<GroupBox>(form, "groupBox1");
                 Assert.All(TextBoxes(form), tb => Assert.Equal(tb.Parent == project ? "x" : "", tb.Text));
-                Assert.Equal("核五级", Get<ComboBox>(form, "cb_KANGLIJIBIE").Text);
-                Assert.False(Get<CheckBox>(form, "ck_RONGDIANXITONG1").Checked);
-                AssertUseShown(form, 0);
+                AssertUnitReset(form);
             }
         }
 
