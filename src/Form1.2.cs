@@ -359,6 +359,7 @@ namespace GongChengXinXiKa
             // ShowDialog is modal, so values pushed through the events reach this form while the
             // helper is still open, and the user cannot edit this form meanwhile.
             f.ShowDialog();//显示小窗
+            f.Dispose();//释放小窗
         }
         #region 从 frm 将 值 传递 到 frm1
         /// <summary>
