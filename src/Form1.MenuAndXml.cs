@@ -19,35 +19,34 @@ namespace GongChengXinXiKa
         //抗力级别的核五级
         private void bindCombBox_khw()
         {
-            
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核五级", "1")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核六级", "0")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核一级", "7")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核二级", "2")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核二b级", "3")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核三级", "4")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核四级", "5")); };
-        { this.khwList.Add(new System.Collections.DictionaryEntry("核四b级", "6")); };
-           
-        // The list is bound after it is filled. The order of the Add calls is the order shown in
-        // the drop-down, and the first entry is the initial selection, not the one with the lowest
-        // code.
-        this.cb_KANGLIJIBIE.DataSource = khwList;
-        // Key is the text shown and Value is the code saved and set. The codes are strings, so
-        // code that sets SelectedValue must pass a string such as "1", not the integer 1, or
-        // nothing is selected.
-        this.cb_KANGLIJIBIE.DisplayMember = "Key";
-        this.cb_KANGLIJIBIE.ValueMember = "Value";
+            khwList.Add(new DictionaryEntry("核五级", "1"));
+            khwList.Add(new DictionaryEntry("核六级", "0"));
+            khwList.Add(new DictionaryEntry("核一级", "7"));
+            khwList.Add(new DictionaryEntry("核二级", "2"));
+            khwList.Add(new DictionaryEntry("核二b级", "3"));
+            khwList.Add(new DictionaryEntry("核三级", "4"));
+            khwList.Add(new DictionaryEntry("核四级", "5"));
+            khwList.Add(new DictionaryEntry("核四b级", "6"));
+
+            // The list is bound after it is filled. The order of the Add calls is the order shown in
+            // the drop-down, and the first entry is the initial selection, not the one with the lowest
+            // code.
+            this.cb_KANGLIJIBIE.DataSource = khwList;
+            // Key is the text shown and Value is the code saved and set. The codes are strings, so
+            // code that sets SelectedValue must pass a string such as "1", not the integer 1, or
+            // nothing is selected.
+            this.cb_KANGLIJIBIE.DisplayMember = "Key";
+            this.cb_KANGLIJIBIE.ValueMember = "Value";
         }
         //抗力级别的常五级
         private void bindCombBox_kcw()
         {
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常五级", "1")); };
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常六级", "0")); };
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常一级", "7")); };
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常二级", "2")); };
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常三级", "4")); };
-            { this.kcwList.Add(new System.Collections.DictionaryEntry("常四级", "5")); };
+            kcwList.Add(new DictionaryEntry("常五级", "1"));
+            kcwList.Add(new DictionaryEntry("常六级", "0"));
+            kcwList.Add(new DictionaryEntry("常一级", "7"));
+            kcwList.Add(new DictionaryEntry("常二级", "2"));
+            kcwList.Add(new DictionaryEntry("常三级", "4"));
+            kcwList.Add(new DictionaryEntry("常四级", "5"));
 
             // As with the 核 list, the display order differs from the code order. "常五级" is first
             // with code "1". No entry uses code "3" or "6" in this list.
@@ -58,11 +57,11 @@ namespace GongChengXinXiKa
         //防护级别
         private void bindCombBox_fh()
         {
-            { this.fhList.Add(new System.Collections.DictionaryEntry("乙", "1")); };
-            { this.fhList.Add(new System.Collections.DictionaryEntry("丙", "2")); };
-            { this.fhList.Add(new System.Collections.DictionaryEntry("丁", "3")); };
-            { this.fhList.Add(new System.Collections.DictionaryEntry("甲", "0")); };
-            { this.fhList.Add(new System.Collections.DictionaryEntry("无", "-1")); };
+            fhList.Add(new DictionaryEntry("乙", "1"));
+            fhList.Add(new DictionaryEntry("丙", "2"));
+            fhList.Add(new DictionaryEntry("丁", "3"));
+            fhList.Add(new DictionaryEntry("甲", "0"));
+            fhList.Add(new DictionaryEntry("无", "-1"));
 
             // "无" carries "-1", the same value the new-card handler uses for "no value" in other
             // combos. "甲" has code "0" but is listed last.
@@ -73,10 +72,10 @@ namespace GongChengXinXiKa
         //工程形式
         private void bindCombBox_gcxs()
         {
-            { this.gcxsList.Add(new System.Collections.DictionaryEntry("附建地下室", "2")); };
-            { this.gcxsList.Add(new System.Collections.DictionaryEntry("单建工事", "1")); };
-            { this.gcxsList.Add(new System.Collections.DictionaryEntry("通道", "3")); };
-            { this.gcxsList.Add(new System.Collections.DictionaryEntry("", "-1")); };
+            gcxsList.Add(new DictionaryEntry("附建地下室", "2"));
+            gcxsList.Add(new DictionaryEntry("单建工事", "1"));
+            gcxsList.Add(new DictionaryEntry("通道", "3"));
+            gcxsList.Add(new DictionaryEntry("", "-1"));
 
             // The empty display entry with "-1" lets the form, and the XML, hold an explicit "no
             // project form" choice.
@@ -87,10 +86,10 @@ namespace GongChengXinXiKa
         //工程材料
         private void bindCombBox_gccl()
         {
-            { this.gcclList.Add(new System.Collections.DictionaryEntry("钢砼", "1")); };
-            { this.gcclList.Add(new System.Collections.DictionaryEntry("砖混", "2")); };
-            { this.gcclList.Add(new System.Collections.DictionaryEntry("其他", "3")); };
-            { this.gcclList.Add(new System.Collections.DictionaryEntry("", "-1")); };
+            gcclList.Add(new DictionaryEntry("钢砼", "1"));
+            gcclList.Add(new DictionaryEntry("砖混", "2"));
+            gcclList.Add(new DictionaryEntry("其他", "3"));
+            gcclList.Add(new DictionaryEntry("", "-1"));
 
             // As with the project form list, the trailing empty entry maps to "-1".
             this.cb_GONGCHENGCAILIAO.DataSource = gcclList;
