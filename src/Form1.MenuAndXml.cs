@@ -382,11 +382,11 @@ namespace GongChengXinXiKa
         #region 生成信息卡和xml
         private void 生成信息卡ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string XmlFileName = "";
+            string FileName_doc = "";
             string xmlfilepath_doc = "";
-            // XmlFileName is passed by ref but not read again here; only the returned document
+            // FileName_doc is passed by ref but not read again here; only the returned document
             // path drives both outputs.
-            string FilePath_doc = ShowSaveFileDialog(ref XmlFileName);
+            string FilePath_doc = ShowSaveFileDialog(ref FileName_doc);
             // The XML path is the Word path with everything after the last dot replaced by "xml",
             // so "D:\cards\A01.docx" becomes "D:\cards\A01.xml". It is computed before the empty
             // check. For an empty path, LastIndexOf returns -1, Substring(0, 0) gives "", and the
@@ -400,7 +400,7 @@ namespace GongChengXinXiKa
                 // and base name, so the two files of one card always sit side by side. An XML save
                 // failure is reported on its own and leaves the Word document already written.
                 SetWord(FilePath_doc);
-                CeratXmlFile(xmlfilepath_doc);
+                CreateXmlFile(xmlfilepath_doc);
             }
         }
         #region 保存 xml
@@ -408,7 +408,7 @@ namespace GongChengXinXiKa
         /// 保存 xml
         /// </summary>
         /// <param name="XmlFilePath"></param>
-        private void CeratXmlFile(string XmlFilePath)
+        private void CreateXmlFile(string XmlFilePath)
         {
             XmlDocument xmldoc = new XmlDocument();
             // The declaration names UTF-8, and XmlDocument.Save to a path writes in that encoding,

@@ -16,7 +16,7 @@ namespace GongChengXinXiKa
         private string ShowSaveFileDialog(ref string filenameExt)
         {
             //点击另存按钮，选择文件
-            string toExcelName = "";
+            string toWordName = "";
 
             // Only .docx is offered; FilterIndex is 1-based, so 1 selects that single entry.
             SaveFileDialog sfd = new SaveFileDialog();
@@ -35,15 +35,15 @@ namespace GongChengXinXiKa
             //保存文件
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                toExcelName = sfd.FileName.ToString();
+                toWordName = sfd.FileName.ToString();
                 // The name after the last backslash, e.g. "D:\docs\A1号防护单元信息.docx" gives
                 // "A1号防护单元信息.docx"; with no backslash LastIndexOf returns -1, so the whole path is
                 // kept. On cancel filenameExt keeps its incoming value.
-                filenameExt = toExcelName.Substring(toExcelName.LastIndexOf("\\") + 1);
+                filenameExt = toWordName.Substring(toWordName.LastIndexOf("\\") + 1);
             }
             // Returns an empty string when the dialog is cancelled, so callers must check for it
             // before writing.
-            return toExcelName;
+            return toWordName;
         }
 
         private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)

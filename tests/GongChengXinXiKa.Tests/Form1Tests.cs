@@ -222,7 +222,7 @@ namespace GongChengXinXiKa.Tests
             Assert.Equal(0, WhileModal(() =>
             {
                 Call(form, "SetWord", Path.Combine(dir, "card.docx"));
-                Call(form, "CeratXmlFile", Path.Combine(dir, "card.xml"));
+                Call(form, "CreateXmlFile", Path.Combine(dir, "card.xml"));
             }, null));
 
             marks = new Dictionary<string, string>();
