@@ -22,7 +22,7 @@ namespace GongChengXinXiKa
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Word文件(*.docx)|*.docx";
 
-            // The file name is suggested only when both the unit name and the unit number are
+            // The file name is suggested only when both the project name and the unit number are
             // filled; otherwise the dialog opens with no default name.
             if (!string.IsNullOrEmpty(tb_K_GCMINGCHENG.Text.ToString()) && !string.IsNullOrEmpty(tb_DYBIANHAO.Text))
             {

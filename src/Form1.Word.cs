@@ -117,8 +117,8 @@ namespace GongChengXinXiKa
             SetBookmark(ref doc, "RFMIANJ", tb_RFMIANJ.Text.ToString());
             SetBookmark(ref doc, "SHIYONGMIANJ", tb_SHIYONGMIANJ.Text.ToString());
             SetBookmark(ref doc, "KOUBUMIANJI", tb_KOUBUMIANJI.Text.ToString());
-            // The two protection-level parts are joined with no separator. For example, "5" and
-            // "级" become "5级".
+            // The two protection-level parts are joined with no separator. For example, "核一级" and
+            // "常五级" become "核一级常五级".
             SetBookmark(ref doc, "KANGLIJIBIE", cb_KANGLIJIBIE.Text.ToString() + cb_KANGLIJIBIE1.Text.ToString());
             SetBookmark(ref doc, "KANGHUAJIBIE", cb_KANGHUAJIBIE.Text.ToString());
             SetBookmark(ref doc, "SUOZAICENG", tb_SUOZAICENG.Text.ToString());
